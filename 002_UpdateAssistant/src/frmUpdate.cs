@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using System.Xml;
+using UpdateFcal;
 namespace UpdateAssistant
 {
     public partial class frmUpdate : Form
@@ -132,7 +133,7 @@ namespace UpdateAssistant
             AttachHandlers(unrar);
 
             // ReSharper disable PossibleNullReferenceException
-            AssistantTalabe = Application.StartupPath.Remove(Application.StartupPath.LastIndexOf("\\Update", StringComparison.Ordinal));
+            AssistantTalabe = Application.StartupPath.Remove(Application.StartupPath.LastIndexOf("Update", StringComparison.Ordinal));
             // ReSharper restore PossibleNullReferenceException
             unrar.DestinationPath = AssistantTalabe;
 			// ReSharper disable AssignNullToNotNullAttribute
