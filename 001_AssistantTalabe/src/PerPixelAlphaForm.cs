@@ -15,7 +15,7 @@ namespace AssistantTalabe
         {
             BackgroundImage = bitmap;
             BackgroundImageLayout = ImageLayout.None;
-            ClientSize = bitmap.Size;
+            Size = bitmap.Size;
         }
     }
 }

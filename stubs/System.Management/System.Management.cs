@@ -1,6 +1,7 @@
 // Stand-in for WMI (System.Management), whose Mono build throws NotImplementedException from
 // ManagementObjectSearcher.Get(). It answers the one query AssistantTalabe asks,
-// "select name from CIM_Process where name = '...'", from the processes running on this machine.
+// "select name from CIM_Process where name = '...'", from the processes running on this machine: those
+// named like the file, and those that Mono runs as "mono file.exe".
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -46,14 +47,48 @@ namespace System.Management
                 throw new NotSupportedException("The WMI stand-in answers only the CIM_Process name query: " + query);
             // The literal is unescaped, and the path part dropped: processes are known by file name.
             string name = Regex.Replace(match.Groups[1].Value, @"\\(.)", "$1");
-            string wanted = Path.GetFileNameWithoutExtension(name.Substring(name.LastIndexOfAny(new[] { '\\', '/' }) + 1));
+            string file = FileName(name);
             var found = new List<ManagementObject>();
             foreach (Process process in Process.GetProcesses())
             {
-                if (string.Equals(process.ProcessName, wanted, StringComparison.OrdinalIgnoreCase))
+                if (Runs(process, file))
                     found.Add(new ManagementObject());
             }
             return new ManagementObjectCollection(found);
+        }
+
+        private static string FileName(string path)
+        {
+            return path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+        }
+
+        /// <summary>
+        /// Whether the process runs the program file: by its process name, as on Windows, or, where
+        /// Mono runs it as "mono program.exe", by an argument of its command line.
+        /// </summary>
+        private static bool Runs(Process process, string file)
+        {
+            try
+            {
+                if (string.Equals(process.ProcessName, Path.GetFileNameWithoutExtension(file), StringComparison.OrdinalIgnoreCase))
+                    return true;
+                string commandLine = "/proc/" + process.Id + "/cmdline";
+                if (!File.Exists(commandLine))
+                    return false;
+                foreach (string argument in File.ReadAllText(commandLine).Split('\0'))
+                {
+                    if (string.Equals(FileName(argument), file, StringComparison.OrdinalIgnoreCase))
+                        return true;
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // The process ended meanwhile.
+            }
+            catch (IOException)
+            {
+            }
+            return false;
         }
     }
 }
