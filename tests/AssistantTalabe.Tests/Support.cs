@@ -29,7 +29,6 @@ namespace AssistantTalabe.Tests
             port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-            Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
             Start();
         }
 
@@ -116,7 +115,7 @@ namespace AssistantTalabe.Tests
             while (!done())
             {
                 if (clock.Elapsed.TotalSeconds > seconds) throw new TimeoutException();
-                Application.DoEvents();
+                if (Ui.IsUiThread) Application.DoEvents();
                 Thread.Sleep(20);
             }
         }
@@ -124,14 +123,70 @@ namespace AssistantTalabe.Tests
 
     public static class Ui
     {
-        /// <summary>Runs body on a thread of its own, as a program's UI thread, and rethrows what it threw.</summary>
-        public static void Run(Action body)
+        /// <summary>Only a UI thread pumps its windows' messages while it waits.</summary>
+        [ThreadStatic]
+        public static bool IsUiThread;
+
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = StartUiThread();
+
+        /// <summary>
+        /// The program's UI thread: one for all tests, since Mono's Windows Forms hands the events of
+        /// downloads, and the quit message of Application.Exit, to the thread that made the first window.
+        /// </summary>
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
         {
-            Exception failure = null;
-            var thread = new Thread(() => { try { body(); } catch (Exception e) { failure = e; } });
+            var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                IsUiThread = true;
+                using (var first = new Form()) first.CreateControl();
+                ready.Set();
+                foreach (Action next in queue.GetConsumingEnumerable()) next();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            ready.Wait();
+            return queue;
+        }
+
+        /// <summary>
+        /// Runs body on the UI thread, or on a thread of its own where it ends with Application.ExitThread,
+        /// which ends the thread's message loops for good; rethrows what it threw.
+        /// </summary>
+        public static void Run(Action body, bool ownThread = false)
+        {
+            Exception failure = null;
+            Action job = () =>
+            {
+                // Application.Exit leaves a quit message for the UI thread: it is taken away first.
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                try { body(); }
+                catch (Exception e) { failure = e; }
+            };
+            if (ownThread)
+            {
+                var thread = new Thread(() =>
+                {
+                    IsUiThread = true;
+                    job();
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                thread.Join();
+            }
+            else
+            {
+                using (var done = new ManualResetEventSlim())
+                {
+                    work.Add(() =>
+                    {
+                        job();
+                        done.Set();
+                    });
+                    done.Wait();
+                }
+            }
             if (failure != null) throw new Exception(failure.Message, failure);
         }
 
@@ -167,6 +222,15 @@ namespace AssistantTalabe.Tests
         {
             Form box = Dialog("MessageBoxForm", action);
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        /// <summary>Starts a program under Mono, with its output kept apart from the tests'.</summary>
+        public static Process Start(string exe)
+        {
+            var program = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            program.BeginOutputReadLine();
+            program.BeginErrorReadLine();
+            return program;
         }
 
         public static T Field<T>(object owner, string name)

@@ -19,7 +19,7 @@ namespace AssistantTalabe.Tests
             portal.Set("/app/appinfoassistant/version", "1.0.0.0");
         }
 
-        static void WithWidget(Action<frmNotifyLogin> body)
+        static void WithWidget(Action<frmNotifyLogin> body, bool ownThread = false)
         {
             Ui.Run(() =>
             {
@@ -29,7 +29,7 @@ namespace AssistantTalabe.Tests
                     Wait.Until(() => Ui.Field<Panel>(widget, "pnlNotify") != null);
                     body(widget);
                 }
-            });
+            }, ownThread);
         }
 
         static ToolStripMenuItem Item(frmNotifyLogin widget, string name)
@@ -62,7 +62,7 @@ namespace AssistantTalabe.Tests
         public void Start_ASecondCopySaysItIsAlreadyRunning()
         {
             string exe = Path.Combine(Application.StartupPath, "AssistantTalabe.exe");
-            var copies = Enumerable.Range(0, 2).Select(i => Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false })).ToList();
+            var copies = Enumerable.Range(0, 2).Select(i => Ui.Start(exe)).ToList();
             try
             {
                 string message = null;
@@ -103,8 +103,8 @@ namespace AssistantTalabe.Tests
                 Ui.Raise(Ui.Field<NotifyIcon>(widget, "ntfMain"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(widget.Visible);
                 Assert.True(WindowItemsEnabled(widget));
-                var balloonShown = Stopwatch.StartNew();
-                Wait.Until(() => balloonShown.ElapsedMilliseconds > 1500);
+                // The balloon goes by itself; Mono can't dispose a tray icon while it shows.
+                Wait.Until(() => !Application.OpenForms.Cast<Form>().Any(form => form.GetType().Name == "BalloonWindow" && form.Visible));
             });
         }
 
@@ -115,7 +115,7 @@ namespace AssistantTalabe.Tests
             {
                 Item(widget, "imnExit").PerformClick();
                 Assert.True(widget.IsDisposed);
-            });
+            }, true);
         }
 
         [Fact]
@@ -171,7 +171,7 @@ namespace AssistantTalabe.Tests
             Portal.CopyFolder(Path.Combine(Portal.Root, "001_AssistantTalabe", "bin", "Debug"), program);
             File.Copy(Path.Combine(Portal.Root, "001_AssistantTalabe", "App-Config.xml"), Path.Combine(program, "App-Config.xml"), true);
             portal.Set("/app/appinfoassistant/version", "1.0.1.0");
-            Process first = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(program, "AssistantTalabe.exe") + "\"") { UseShellExecute = false });
+            Process first = Ui.Start(Path.Combine(program, "AssistantTalabe.exe"));
             try
             {
                 Wait.Until(() => File.ReadAllText(Path.Combine(program, "App-Config.xml")).Contains("<versionSoft>1.0.1.0</versionSoft>"));
@@ -182,7 +182,7 @@ namespace AssistantTalabe.Tests
             }
             finally
             {
-                Process.Start("pkill", "-f " + program).WaitForExit();
+                Process.Start("pkill", "-9 -f " + program).WaitForExit();
                 Directory.Delete(program, true);
             }
         }
