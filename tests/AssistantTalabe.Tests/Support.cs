@@ -96,7 +96,12 @@ namespace AssistantTalabe.Tests
             document.SelectSingleNode("/app-config/versionSoft").InnerText = versionSoft;
             for (int i = 0; i + 1 < helpVersions.Length; i += 2)
                 document.SelectSingleNode("/app-config/helpinfo/" + helpVersions[i]).InnerText = helpVersions[i + 1];
-            document.Save(Path);
+            // A widget's update check may still be reading it.
+            Wait.Until(() =>
+            {
+                try { document.Save(Path); return true; }
+                catch (IOException) { return false; }
+            });
         }
 
         public static string Read(string xpath)

@@ -49,7 +49,8 @@ namespace AssistantTalabe.Tests
             {
                 Rectangle area = Screen.FromControl(widget).WorkingArea;
                 Assert.Equal(area.Right - 200, widget.Left);
-                Assert.Equal(new Size(200, 143), widget.Size);
+                Assert.Equal(new Size(200, 143), widget.ClientSize);
+                Assert.Equal(widget.Size, widget.ClientSize);
                 Assert.NotNull(widget.BackgroundImage);
                 var tray = Ui.Field<NotifyIcon>(widget, "ntfMain");
                 Assert.True(tray.Visible);
