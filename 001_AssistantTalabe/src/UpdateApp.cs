@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -13,7 +14,8 @@ namespace AssistantTalabe
         /// <summary>
         /// When the server's version is newer than versionSoft in App-Config.xml, starts
         /// UpdateAssistant and ends this program, so that the updater can replace its files. When
-        /// the server can't be read, the program goes on.
+        /// the server can't be read, the program goes on. The end runs on the UI thread, once the
+        /// widget is up, so that the widget takes its tray icon away as the program ends.
         /// </summary>
         public static void CheckForUpdate()
         {
@@ -35,7 +37,9 @@ namespace AssistantTalabe
             if (currentVersion.CompareTo(new Version(newVersion)) >= 0)
                 return;
             Process.Start(Path.Combine(Application.StartupPath, "Update", "UpdateAssistant.exe"));
-            Environment.Exit(0);
+            while (Application.OpenForms.Count == 0)
+                Thread.Sleep(100);
+            Application.OpenForms[0].Invoke(new MethodInvoker(Application.Exit));
         }
     }
 }

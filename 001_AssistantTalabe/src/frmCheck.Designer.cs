@@ -39,6 +39,7 @@ namespace AssistantTalabe
             this.pnlBg.Controls.Add(this.lblSystem);
             this.pnlBg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBg.Name = "pnlBg";
+            this.pnlBg.Size = new System.Drawing.Size(420, 130);
             // 
             // pibClose
             // 
@@ -52,33 +53,37 @@ namespace AssistantTalabe
             // 
             // lblInternetTitle
             // 
-            this.lblInternetTitle.Location = new System.Drawing.Point(290, 45);
+            this.lblInternetTitle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblInternetTitle.AutoSize = true;
+            this.lblInternetTitle.Location = new System.Drawing.Point(353, 48);
             this.lblInternetTitle.Name = "lblInternetTitle";
-            this.lblInternetTitle.Size = new System.Drawing.Size(110, 20);
-            this.lblInternetTitle.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblInternetTitle.Size = new System.Drawing.Size(47, 14);
             this.lblInternetTitle.Text = "اینترنت :";
             // 
             // lblInternet
             // 
-            this.lblInternet.Location = new System.Drawing.Point(20, 45);
+            this.lblInternet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblInternet.AutoSize = true;
+            this.lblInternet.Location = new System.Drawing.Point(97, 48);
             this.lblInternet.Name = "lblInternet";
-            this.lblInternet.Size = new System.Drawing.Size(270, 20);
-            this.lblInternet.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblInternet.Size = new System.Drawing.Size(193, 14);
             // 
             // lblSystemTitle
             // 
-            this.lblSystemTitle.Location = new System.Drawing.Point(290, 80);
+            this.lblSystemTitle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSystemTitle.AutoSize = true;
+            this.lblSystemTitle.Location = new System.Drawing.Point(322, 83);
             this.lblSystemTitle.Name = "lblSystemTitle";
-            this.lblSystemTitle.Size = new System.Drawing.Size(110, 20);
-            this.lblSystemTitle.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblSystemTitle.Size = new System.Drawing.Size(78, 14);
             this.lblSystemTitle.Text = "سیستم عامل :";
             // 
             // lblSystem
             // 
-            this.lblSystem.Location = new System.Drawing.Point(20, 80);
+            this.lblSystem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSystem.AutoSize = true;
+            this.lblSystem.Location = new System.Drawing.Point(180, 83);
             this.lblSystem.Name = "lblSystem";
-            this.lblSystem.Size = new System.Drawing.Size(270, 20);
-            this.lblSystem.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblSystem.Size = new System.Drawing.Size(110, 14);
             // 
             // frmCheck
             // 

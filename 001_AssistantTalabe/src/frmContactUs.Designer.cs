@@ -45,6 +45,7 @@ namespace AssistantTalabe
             this.pnlBg.Controls.Add(this.btnSend);
             this.pnlBg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBg.Name = "pnlBg";
+            this.pnlBg.Size = new System.Drawing.Size(420, 280);
             // 
             // pibClose
             // 
@@ -58,10 +59,11 @@ namespace AssistantTalabe
             // 
             // lblName
             // 
-            this.lblName.Location = new System.Drawing.Point(300, 40);
+            this.lblName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblName.AutoSize = true;
+            this.lblName.Location = new System.Drawing.Point(375, 43);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(100, 20);
-            this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblName.Size = new System.Drawing.Size(25, 14);
             this.lblName.Text = "نام :";
             // 
             // txtName
@@ -72,10 +74,11 @@ namespace AssistantTalabe
             // 
             // lblEmail
             // 
-            this.lblEmail.Location = new System.Drawing.Point(300, 72);
+            this.lblEmail.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblEmail.AutoSize = true;
+            this.lblEmail.Location = new System.Drawing.Point(310, 75);
             this.lblEmail.Name = "lblEmail";
-            this.lblEmail.Size = new System.Drawing.Size(100, 20);
-            this.lblEmail.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblEmail.Size = new System.Drawing.Size(90, 14);
             this.lblEmail.Text = "پست الکترونیک :";
             // 
             // txtEmail
@@ -86,10 +89,11 @@ namespace AssistantTalabe
             // 
             // lblMessage
             // 
-            this.lblMessage.Location = new System.Drawing.Point(300, 104);
+            this.lblMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblMessage.AutoSize = true;
+            this.lblMessage.Location = new System.Drawing.Point(371, 107);
             this.lblMessage.Name = "lblMessage";
-            this.lblMessage.Size = new System.Drawing.Size(100, 20);
-            this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblMessage.Size = new System.Drawing.Size(29, 14);
             this.lblMessage.Text = "پیام :";
             // 
             // txtMessage

@@ -95,6 +95,7 @@ namespace AssistantTalabe
         }
         private void OnProcessExit(object sender, EventArgs e)
         {
+            ntfMain.Visible = false;
             ntfMain.Icon = null;
         }
 
@@ -498,11 +499,14 @@ namespace AssistantTalabe
                (e.ClickedItem.ToString()=="بررسی اینترنت و سیستم" || e.ClickedItem.ToString()=="راهنماها") ||
                 e.ClickedItem.ToString()=="ارتباط با ما")
            {
+                // Posted to run after the item's Click, which Mono drops for an item disabled by then.
+                BeginInvoke(new MethodInvoker(() => {
                 TopMost = false;
                 imnSoft.Enabled = false;
                 imnHelp.Enabled = false;
                 imnContactUs.Enabled = false;
                 imnCheckinternetSystem.Enabled = false;
+                }));
            }
             
         }

@@ -47,10 +47,8 @@ namespace AssistantTalabe
                     var lblSoft = new Label
                     {
                         Anchor = AnchorStyles.Top | AnchorStyles.Right,
-                        Location = new Point(150, top),
-                        Size = new Size(220, 25),
+                        AutoSize = true,
                         RightToLeft = RightToLeft.Yes,
-                        TextAlign = ContentAlignment.MiddleRight,
                         Text = node["name"].InnerText
                     };
                     var btnSoft = new ButtonX
@@ -65,6 +63,7 @@ namespace AssistantTalabe
                     };
                     btnSoft.Click += btnSoft_Click;
                     grpSoft.Controls.Add(lblSoft);
+                    lblSoft.Location = new Point(370 - lblSoft.PreferredWidth, top + 6);
                     grpSoft.Controls.Add(btnSoft);
                     top += 35;
                 }

@@ -10,6 +10,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(CollectionBehavior.CollectionPerAssembly)]
 [assembly: AssemblyFixture(typeof(AssistantTalabe.Tests.Portal))]
+[assembly: AssemblyFixture(typeof(AssistantTalabe.Tests.Tray))]
 
 namespace AssistantTalabe.Tests
 {
@@ -81,6 +82,18 @@ namespace AssistantTalabe.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "AssistantTalabe.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             return dir;
+        }
+    }
+
+    /// <summary>A system tray on the tests' display, as a desktop has, from Debian's trayer.</summary>
+    public sealed class Tray : IDisposable
+    {
+        readonly Process trayer = Process.Start(new ProcessStartInfo("trayer", "--edge top --align left --widthtype pixel --width 120 --height 28") { UseShellExecute = false });
+
+        public void Dispose()
+        {
+            trayer.Kill();
+            trayer.WaitForExit();
         }
     }
 

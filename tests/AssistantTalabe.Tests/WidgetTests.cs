@@ -25,9 +25,15 @@ namespace AssistantTalabe.Tests
             {
                 using (var widget = new frmNotifyLogin())
                 {
-                    widget.Show();
-                    Wait.Until(() => Ui.Field<Panel>(widget, "pnlNotify") != null);
-                    body(widget);
+                    try
+                    {
+                        widget.Show();
+                        Wait.Until(() => Ui.Field<Panel>(widget, "pnlNotify") != null);
+                        body(widget);
+                    }
+                    // Mono's NotifyIcon does not join the form's container, so the widget's disposal
+                    // leaves its icon in the tray: it goes here, on the widget's thread.
+                    finally { Ui.Field<NotifyIcon>(widget, "ntfMain").Dispose(); }
                 }
             }, ownThread);
         }
@@ -104,9 +110,14 @@ namespace AssistantTalabe.Tests
                 Ui.Raise(Ui.Field<NotifyIcon>(widget, "ntfMain"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(widget.Visible);
                 Assert.True(WindowItemsEnabled(widget));
-                // The balloon goes by itself; Mono can't dispose a tray icon while it shows.
-                Wait.Until(() => !Application.OpenForms.Cast<Form>().Any(form => form.GetType().Name == "BalloonWindow" && form.Visible));
+                WaitForTheBalloon();
             });
+        }
+
+        /// <summary>The balloon of imnHide goes by itself; Mono can't dispose a tray icon while it shows.</summary>
+        static void WaitForTheBalloon()
+        {
+            Wait.Until(() => !Application.OpenForms.Cast<Form>().Any(form => form.GetType().Name == "BalloonWindow" && form.Visible));
         }
 
         [Fact]
@@ -133,19 +144,28 @@ namespace AssistantTalabe.Tests
         }
 
         [Fact]
-        public void Menu_EachWindowOpensAndClosingItBringsTheWidgetBack()
+        public void Menu_EachWindowOpensFromAClickAndClosingItBringsTheWidgetBack()
         {
             WithWidget(widget =>
             {
                 Assert.NotNull(Ui.Dialog("frmSoft", () => Ui.Raise(widget, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0))));
                 Assert.True(widget.Visible);
+                // The software item of the menu counts while the widget is hidden (from the tray icon).
+                Item(widget, "imnHide").PerformClick();
                 foreach (var window in new[] { "imnSoft:frmSoft", "imnCheckinternetSystem:frmCheck", "imnHelp:frmHelps", "imnContactUs:frmContactUs" })
                 {
                     string[] parts = window.Split(':');
-                    Assert.NotNull(Ui.Dialog(parts[1], () => Item(widget, parts[0]).PerformClick()));
+                    ToolStripMenuItem item = Item(widget, parts[0]);
+                    // A click as Mono makes it: the menu's ItemClicked, then the item's click.
+                    Assert.NotNull(Ui.Dialog(parts[1], () =>
+                    {
+                        Ui.Raise(widget.ContextMenuStrip, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
+                        item.PerformClick();
+                    }));
                     Assert.True(widget.Visible, parts[1]);
                     Assert.True(WindowItemsEnabled(widget), parts[1]);
                 }
+                WaitForTheBalloon();
             });
         }
 
