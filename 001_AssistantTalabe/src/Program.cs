@@ -35,18 +35,22 @@ namespace AssistantTalabe
             string exeName = arrPath[arrPath.Length - 1];
             // Backslashes and quotes are escaped so the name stays a single WQL string literal.
             string strQuery = "select name from CIM_Process where name = '" + exeName.Replace("\\", "\\\\").Replace("'", "\\'") + "'";
-            ManagementObjectSearcher mos = new ManagementObjectSearcher(strQuery);
-            int intExecutableCount = 0;
-            foreach (ManagementObject mo in mos.Get())
+            using (ManagementObjectSearcher mos = new ManagementObjectSearcher(strQuery))
+            using (ManagementObjectCollection found = mos.Get())
             {
-                intExecutableCount++;
-                // Counting stops at 2, because only "more than one" matters to the caller.
-                if (intExecutableCount > 1) 
+                int intExecutableCount = 0;
+                foreach (ManagementObject mo in found)
                 {
-                    return intExecutableCount;
+                    mo.Dispose();
+                    intExecutableCount++;
+                    // Counting stops at 2, because only "more than one" matters to the caller.
+                    if (intExecutableCount > 1) 
+                    {
+                        return intExecutableCount;
+                    }
                 }
+                return intExecutableCount;
             }
-            return intExecutableCount;
         }
     }
 }

@@ -187,6 +187,9 @@ namespace AssistantTalabe
                 {
                     
                 }
+                // Online, a version file that can't be read is CheckHelps' error to show.
+                else if (clsGlobal.CheckForInternetConnection())
+                    throw;
             }
         }
 
@@ -212,6 +215,13 @@ namespace AssistantTalabe
 
         private void Completed(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
+            if (e.Error != null)
+            {
+                ControlsTools(false, true);
+                MessageBox.Show(": متاسفانه در دانلود فایل خطای زیر رخ داده است " + "\r\n" + e.Error.Message, AssistantTalabe.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
+                return;
+            }
             var unrarLib = new Unrar();
             try
             {
@@ -234,11 +244,13 @@ namespace AssistantTalabe
                 {
                     MessageBox.Show(String.Format("کاربر گرامی \r\n راهنمای مورد نظر در سیستم شما باز می باشد لطفا آنرا بسته و مجدد بروزرسانی نمایید"), AssistantTalabe.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2
                     , MessageBoxOptions.RightAlign);
-                    ControlsTools(false, true);
-                    unrarLib.Close();
-                    unrarLib = null;
                 }
-
+                else
+                    MessageBox.Show("كاربر گرامي : \r\n متأسفانه خطاي ذيل رخ داده است در بخش ارتباط با ما خطا را ارسال نماييد \r\n" + errot.Message);
+                ControlsTools(false, true);
+                if (unrarLib != null)
+                    unrarLib.Close();
+                unrarLib = null;
             }
         }
 
@@ -246,7 +258,7 @@ namespace AssistantTalabe
         {
 
             Cursor.Current = Cursors.WaitCursor;
-            if (nameBtn.Contains("دریافت راهنما"))
+            if (nameBtn.Contains("دریافت راهنما") || !File.Exists(Application.StartupPath + "\\Helps\\" + helpName.Replace(".rar", ".pdf")))
             {
                 if (!clsGlobal.CheckForInternetConnection())
                 {
@@ -269,6 +281,9 @@ namespace AssistantTalabe
                         MessageBox.Show(String.Format("کاربر گرامی \r\n راهنمای مورد نظر در سیستم شما باز می باشد لطفا آنرا بسته و مجدد بروزرسانی نمایید"), AssistantTalabe.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
                         return;
                     }
+                    Cursor.Current = Cursors.Default;
+                    MessageBox.Show("كاربر گرامي : \r\n متأسفانه خطاي ذيل رخ داده است در بخش ارتباط با ما خطا را ارسال نماييد \r\n" + error.Message);
+                    return;
                 }
 
 
@@ -277,15 +292,15 @@ namespace AssistantTalabe
             {
                 try
                 {
-                    var process = new Process
+                    using (var process = new Process
                                       {
                                           StartInfo =
                                               { FileName = Application.StartupPath + "\\Helps\\" +
                                                            nameHelp.Replace(".rar", ".pdf") },
                                           EnableRaisingEvents = true,
 
-                                      };
-                    process.Start();
+                                      })
+                        process.Start();
                     Cursor.Current = Cursors.Default;
                 }
                 catch (Exception error)

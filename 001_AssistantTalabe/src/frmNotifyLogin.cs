@@ -242,9 +242,9 @@ namespace AssistantTalabe
             base.OnResizeEnd(e);
             Screen current = Screen.FromPoint(this.Location);
             int WidthScreenDivide2 = current.Bounds.Width / 2;
-            // This is the split point for choosing a side. For example, a screen 1920 wide with a
+            // This is the split point for choosing a side. For example, a screen at X 0, 1920 wide, with a
             // form 200 wide gives b = 760. X of 760 or more goes right, less goes left.
-            int b = (current.Bounds.Width / 2) - this.Width;
+            int b = current.Bounds.Left + (current.Bounds.Width / 2) - this.Width;
             // For the right and bottom checks the arguments are swapped, so dist is measured from
             // the form's edge inward to the screen edge.
             if (DoSnap(Left, current.WorkingArea.Left))
@@ -261,7 +261,7 @@ namespace AssistantTalabe
             }
             else if (this.Location.X < b)
             {
-                this.Location = new Point(0, ((current.WorkingArea.Height / 2) - GetTaskbarHeight()));
+                this.Location = new Point(current.WorkingArea.Left, ((current.WorkingArea.Height / 2) - GetTaskbarHeight()));
             }
         }
 
@@ -325,19 +325,19 @@ namespace AssistantTalabe
 
         private void frmContactUs_FormClosed(object sender, FormClosedEventArgs e)
         {
-            frmCheck = null;
+            frmContactUs = null;
             this.Show();
         }
 
         private void frmSoft_FormClosed(object sender, FormClosedEventArgs e)
         {
-            frmCheck = null;
+            frmSoft = null;
             this.Show();
         }
 
         private void frmHelps_FormClosed(object sender, FormClosedEventArgs e)
         {
-            frmCheck = null;
+            frmHelps = null;
             this.Show();
         }
 

@@ -50,10 +50,13 @@ namespace UpdateFcal
                 ExtractionProgress(this, new ExtractionProgressEventArgs { FileName = reader.Entry.Key, PercentComplete = 100.0 * archive.Position / archive.Length });
         }
 
+        /// <summary>Also closes what an Open that failed had opened.</summary>
         public void Close()
         {
-            reader.Dispose();
-            archive.Dispose();
+            if (reader != null)
+                reader.Dispose();
+            if (archive != null)
+                archive.Dispose();
         }
     }
 }

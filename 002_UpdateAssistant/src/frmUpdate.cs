@@ -78,7 +78,9 @@ namespace UpdateAssistant
         void tmrStartUpdate_Tick(object sender, EventArgs e)
         {
             tmrStartUpdate.Stop();
-            Update();
+            // A version file that can't be read ends like a failed download: said, and the program restarted.
+            try { Update(); }
+            catch (Exception ex) { Completed(this, new AsyncCompletedEventArgs(ex, false, null)); }
         }
 
         void frmUpdate_Shown(object sender, EventArgs e)

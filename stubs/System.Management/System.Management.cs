@@ -10,12 +10,15 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    /// <summary>One process that the query matched.</summary>
-    public class ManagementObject
+    /// <summary>One process that the query matched. It holds nothing to release.</summary>
+    public class ManagementObject : IDisposable
     {
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -28,9 +31,15 @@ namespace System.Management
         {
             return items.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+            items.Clear();
+        }
     }
 
-    public class ManagementObjectSearcher
+    /// <summary>Runs the query when asked; it holds nothing to release.</summary>
+    public class ManagementObjectSearcher : IDisposable
     {
         private static readonly Regex ProcessQuery = new Regex(@"^select\s+name\s+from\s+CIM_Process\s+where\s+name\s*=\s*'((?:[^'\\]|\\.)*)'\s*$", RegexOptions.IgnoreCase);
         private readonly string query;
@@ -55,6 +64,10 @@ namespace System.Management
                     found.Add(new ManagementObject());
             }
             return new ManagementObjectCollection(found);
+        }
+
+        public void Dispose()
+        {
         }
 
         private static string FileName(string path)

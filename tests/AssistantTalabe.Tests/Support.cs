@@ -54,14 +54,17 @@ namespace AssistantTalabe.Tests
             finally { Start(); }
         }
 
-        /// <summary>Sets one value of the served App_version.xml.</summary>
-        public void Set(string xpath, string value)
+        /// <summary>Sets one value of the served App_version.xml; returns the one it had.</summary>
+        public string Set(string xpath, string value)
         {
             string path = Path.Combine(Folder, "App_version.xml");
             var document = new XmlDocument();
             document.Load(path);
-            document.SelectSingleNode(xpath).InnerText = value;
+            XmlNode node = document.SelectSingleNode(xpath);
+            string old = node.InnerText;
+            node.InnerText = value;
             document.Save(path);
+            return old;
         }
 
         public void Dispose()

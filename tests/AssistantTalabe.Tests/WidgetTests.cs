@@ -185,27 +185,49 @@ namespace AssistantTalabe.Tests
             });
         }
 
-        [Fact]
-        public void Update_ANewerVersionRunsTheUpdaterWhichInstallsItAndRestartsTheProgram()
+        /// <summary>Runs body on a copy of the built program, in a folder of its own; ends what still runs from there.</summary>
+        static void WithProgram(Action<string> body)
         {
             string program = Path.Combine(Path.GetTempPath(), "program-" + Guid.NewGuid().ToString("N"));
             Portal.CopyFolder(Path.Combine(Portal.Root, "001_AssistantTalabe", "bin", "Debug"), program);
             File.Copy(Path.Combine(Portal.Root, "001_AssistantTalabe", "App-Config.xml"), Path.Combine(program, "App-Config.xml"), true);
-            portal.Set("/app/appinfoassistant/version", "1.0.1.0");
-            Process first = Ui.Start(Path.Combine(program, "AssistantTalabe.exe"));
-            try
-            {
-                Wait.Until(() => File.ReadAllText(Path.Combine(program, "App-Config.xml")).Contains("<versionSoft>1.0.1.0</versionSoft>"));
-                Assert.True(first.WaitForExit(10000));
-                Assert.True(File.Exists(Path.Combine(program, "UpdateArrived.txt")));
-                Wait.Until(() => Running(program, "UpdateAssistant.exe") == 0 && Running(program, "AssistantTalabe.exe") == 1);
-                Assert.False(File.Exists(Path.Combine(program, "Update", "AssistantTalabe.rar")));
-            }
+            try { body(program); }
             finally
             {
                 Process.Start("pkill", "-9 -f " + program).WaitForExit();
                 Directory.Delete(program, true);
             }
+        }
+
+        [Fact]
+        public void Update_ANewerVersionRunsTheUpdaterWhichInstallsItAndRestartsTheProgram()
+        {
+            WithProgram(program =>
+            {
+                portal.Set("/app/appinfoassistant/version", "1.0.1.0");
+                Process first = Ui.Start(Path.Combine(program, "AssistantTalabe.exe"));
+                Wait.Until(() => File.ReadAllText(Path.Combine(program, "App-Config.xml")).Contains("<versionSoft>1.0.1.0</versionSoft>"));
+                Assert.True(first.WaitForExit(10000));
+                Assert.True(File.Exists(Path.Combine(program, "UpdateArrived.txt")));
+                Wait.Until(() => Running(program, "UpdateAssistant.exe") == 0 && Running(program, "AssistantTalabe.exe") == 1);
+                Assert.False(File.Exists(Path.Combine(program, "Update", "AssistantTalabe.rar")));
+            });
+        }
+
+        [Fact]
+        public void Update_AnUnreachableServerIsSaidAndTheProgramRestarts()
+        {
+            WithProgram(program => portal.Offline(() =>
+            {
+                Process updater = Ui.Start(Path.Combine(program, "Update", "UpdateAssistant.exe"));
+                // The updater's message is answered from outside: its OK button is an X window of its own.
+                Wait.Until(() =>
+                {
+                    Process.Start("xdotool", "search --name ^OK$ windowfocus key Return").WaitForExit();
+                    return Running(program, "AssistantTalabe.exe") == 1;
+                });
+                Assert.True(updater.WaitForExit(10000));
+            }));
         }
 
         /// <summary>How many processes run a file of the program folder.</summary>

@@ -75,6 +75,34 @@ namespace AssistantTalabe.Tests
         }
 
         [Fact]
+        public void Helps_AFailedDownloadOrABrokenArchiveIsSaidAndRecordsNothing()
+        {
+            Config.Write();
+            string url = portal.Set("/app/helpinfo/urlscormhelp", "http://www.school-portal.example/helps/Missing.rar");
+            File.WriteAllText(Path.Combine(portal.Folder, "QuizHelp.rar"), "no archive");
+            try
+            {
+                Shown(() => new frmHelps(), helps => Button(helps, "btnScormHelp").Visible, helps =>
+                {
+                    foreach (var help in new[] { "btnScormHelp:(404)", "btnQuizHelp:خطاي ذيل رخ داده است" })
+                    {
+                        string[] parts = help.Split(':');
+                        Assert.Contains(parts[1], Ui.Message(() => Button(helps, parts[0]).PerformClick()));
+                        Assert.True(Ui.Field<GroupPanel>(helps, "grpHelpNecessary").Enabled);
+                        Assert.False(Ui.Field<CircularProgress>(helps, "prgDownload").Visible);
+                        Assert.Equal("دریافت راهنما", Button(helps, parts[0]).Text);
+                    }
+                    Assert.Equal("", Config.Read("/app-config/helpinfo/verscormhelp") + Config.Read("/app-config/helpinfo/verquizhelp"));
+                });
+            }
+            finally
+            {
+                portal.Set("/app/helpinfo/urlscormhelp", url);
+                File.Delete(Path.Combine(portal.Folder, "QuizHelp.rar"));
+            }
+        }
+
+        [Fact]
         public void Helps_RequestOpensTheContactForm()
         {
             Config.Write();
