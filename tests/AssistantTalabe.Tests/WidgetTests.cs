@@ -220,10 +220,10 @@ namespace AssistantTalabe.Tests
             WithProgram(program => portal.Offline(() =>
             {
                 Process updater = Ui.Start(Path.Combine(program, "Update", "UpdateAssistant.exe"));
-                // The updater's message is answered from outside: its OK button is an X window of its own.
+                // The updater's message is answered from outside: its OK button is a visible X window of its own.
                 Wait.Until(() =>
                 {
-                    Process.Start("xdotool", "search --name ^OK$ windowfocus key Return").WaitForExit();
+                    Process.Start("xdotool", "search --onlyvisible --name ^OK$ windowfocus key Return").WaitForExit();
                     return Running(program, "AssistantTalabe.exe") == 1;
                 });
                 Assert.True(updater.WaitForExit(10000));
