@@ -108,7 +108,7 @@ namespace AssistantTalabe.Tests
         public static void Write(string versionSoft = "1.0.0.0", params string[] helpVersions)
         {
             var document = new XmlDocument();
-            document.Load(System.IO.Path.Combine(Portal.Root, "001_AssistantTalabe", "App-Config.xml"));
+            document.Load(System.IO.Path.Combine(Portal.Root, "AssistantTalabe", "App-Config.xml"));
             document.SelectSingleNode("/app-config/versionSoft").InnerText = versionSoft;
             for (int i = 0; i + 1 < helpVersions.Length; i += 2)
                 document.SelectSingleNode("/app-config/helpinfo/" + helpVersions[i]).InnerText = helpVersions[i + 1];

@@ -189,8 +189,8 @@ namespace AssistantTalabe.Tests
         static void WithProgram(Action<string> body)
         {
             string program = Path.Combine(Path.GetTempPath(), "program-" + Guid.NewGuid().ToString("N"));
-            Portal.CopyFolder(Path.Combine(Portal.Root, "001_AssistantTalabe", "bin", "Debug"), program);
-            File.Copy(Path.Combine(Portal.Root, "001_AssistantTalabe", "App-Config.xml"), Path.Combine(program, "App-Config.xml"), true);
+            Portal.CopyFolder(Path.Combine(Portal.Root, "AssistantTalabe", "bin", "Debug"), program);
+            File.Copy(Path.Combine(Portal.Root, "AssistantTalabe", "App-Config.xml"), Path.Combine(program, "App-Config.xml"), true);
             try { body(program); }
             finally
             {
