@@ -61,7 +61,7 @@ namespace AssistantTalabe
             Hide();
         }
 
-        private void frmSoft_Shown(object sender, EventArgs e)
+        private void frmHelps_Shown(object sender, EventArgs e)
         {
             CheckHelps();
         }
@@ -71,7 +71,7 @@ namespace AssistantTalabe
             WindowState = WindowState != FormWindowState.Normal ? FormWindowState.Normal : FormWindowState.Minimized;
         }
 
-        private void bgwCheckSoft_DoWork(object sender, DoWorkEventArgs e)
+        private void bgwCheckHelp_DoWork(object sender, DoWorkEventArgs e)
         {
             CheckHelps();
         }
@@ -207,7 +207,7 @@ namespace AssistantTalabe
 
         private void ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            prgDownload.Value = Convert.ToInt32(e.ProgressPercentage);
+            prgDownload.Value = e.ProgressPercentage;
             lblSize.Text = "حجم کل نرم افزار\r\n" +
                            clsGlobal.ToFarsiDigit(sizeHelp);
             lblSizeDownload.Text = "حجم دانلود شده\r\n" + (e.BytesReceived / 1024f / 1024f).ToString("#0.##") + " mb";
@@ -238,15 +238,15 @@ namespace AssistantTalabe
                 CheckHelps();
                 ControlsTools(false, true);
             }
-            catch (Exception errot)
+            catch (Exception error)
             {
-                if (errot.ToString().Contains("File could not be created."))
+                if (error.ToString().Contains("File could not be created."))
                 {
                     MessageBox.Show(String.Format("کاربر گرامی \r\n راهنمای مورد نظر در سیستم شما باز می باشد لطفا آنرا بسته و مجدد بروزرسانی نمایید"), AssistantTalabe.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2
                     , MessageBoxOptions.RightAlign);
                 }
                 else
-                    MessageBox.Show("كاربر گرامي : \r\n متأسفانه خطاي ذيل رخ داده است در بخش ارتباط با ما خطا را ارسال نماييد \r\n" + errot.Message);
+                    MessageBox.Show("كاربر گرامي : \r\n متأسفانه خطاي ذيل رخ داده است در بخش ارتباط با ما خطا را ارسال نماييد \r\n" + error.Message);
                 ControlsTools(false, true);
                 if (unrarLib != null)
                     unrarLib.Close();
@@ -341,9 +341,8 @@ namespace AssistantTalabe
             if (currentver != string.Empty)
             {
                 var myver = currentver.Replace(',', '.');
-                string netver = updatever;
                 var compver1 = new Version(myver);
-                var compver2 = new Version(netver);
+                var compver2 = new Version(updatever);
                 int compres = compver1.CompareTo(compver2);
                 if (compres >= 0)
                 {
@@ -803,7 +802,7 @@ namespace AssistantTalabe
             // 
             this.bgwCheckHelp.WorkerReportsProgress = true;
             this.bgwCheckHelp.WorkerSupportsCancellation = true;
-            this.bgwCheckHelp.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwCheckSoft_DoWork);
+            this.bgwCheckHelp.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwCheckHelp_DoWork);
             // 
             // frmHelps
             // 
@@ -820,7 +819,7 @@ namespace AssistantTalabe
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "نرم افزارها";
             this.TransparencyKey = System.Drawing.SystemColors.Control;
-            this.Shown += new System.EventHandler(this.frmSoft_Shown);
+            this.Shown += new System.EventHandler(this.frmHelps_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.pibMinimize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pibClose)).EndInit();
             this.pnlBg.ResumeLayout(false);

@@ -32,7 +32,7 @@ namespace AssistantTalabe
         #endregion
         #region Variables
 
-        private CultureInfo _currentLanaguge;
+        private CultureInfo _currentLanguage;
 
         private Flyout flyout;
 
@@ -137,8 +137,8 @@ namespace AssistantTalabe
             pnlNotify.Visible = false;
             this.Controls.Add(pnlNotify);
 
-            DevComponents.DotNetBar.BalloonTip ot = new DevComponents.DotNetBar.BalloonTip();
-            ot.CaptionImage = new Bitmap(Resources.NotifyTooltip);
+            DevComponents.DotNetBar.BalloonTip balloonTip = new DevComponents.DotNetBar.BalloonTip();
+            balloonTip.CaptionImage = new Bitmap(Resources.NotifyTooltip);
 
             
             flyout = new Flyout();
@@ -241,10 +241,9 @@ namespace AssistantTalabe
         {
             base.OnResizeEnd(e);
             Screen current = Screen.FromPoint(this.Location);
-            int WidthScreenDivide2 = current.Bounds.Width / 2;
             // This is the split point for choosing a side. For example, a screen at X 0, 1920 wide, with a
-            // form 200 wide gives b = 760. X of 760 or more goes right, less goes left.
-            int b = current.Bounds.Left + (current.Bounds.Width / 2) - this.Width;
+            // form 200 wide gives splitX = 760. X of 760 or more goes right, less goes left.
+            int splitX = current.Bounds.Left + (current.Bounds.Width / 2) - this.Width;
             // For the right and bottom checks the arguments are swapped, so dist is measured from
             // the form's edge inward to the screen edge.
             if (DoSnap(Left, current.WorkingArea.Left))
@@ -255,11 +254,11 @@ namespace AssistantTalabe
                 Left = current.WorkingArea.Right - Width;
             else if (DoSnap(current.WorkingArea.Bottom, Bottom))
                 Top = current.WorkingArea.Bottom - Height;
-            else if (this.Location.X >= b)
+            else if (this.Location.X >= splitX)
             {
                 this.Location = new Point((current.WorkingArea.Right - this.Width), ((current.WorkingArea.Height / 2) - GetTaskbarHeight()));
             }
-            else if (this.Location.X < b)
+            else if (this.Location.X < splitX)
             {
                 this.Location = new Point(current.WorkingArea.Left, ((current.WorkingArea.Height / 2) - GetTaskbarHeight()));
             }
@@ -400,8 +399,8 @@ namespace AssistantTalabe
             {
                 // Returns null when the layout is not installed or not enabled. The user is then
                 // told how to add it, and the Tag stays unchanged.
-                InputLanguage inputlnguage = clsGlobal.GetInputLanguageByName("-255851479");
-                if (inputlnguage == null)
+                InputLanguage inputLanguage = clsGlobal.GetInputLanguageByName("-255851479");
+                if (inputLanguage == null)
                 {
                     MessageBox.Show(string.Format("کاربر گرامی : " + Environment.NewLine + " کیبورد در سیستم شما نصب نمی باشد از طریق نرم افزارها اقدام به نصب نمایید. " + Environment.NewLine + " " +
                         "یا کیبورد در سیستم شما فعال نمی باشد آن را با نام \"valtato\" در قسمت زبان ها اضافه نمایید." + Environment.NewLine +
@@ -418,11 +417,11 @@ namespace AssistantTalabe
                     // Capacity 9 holds an 8-character layout name plus its terminator.
                     StringBuilder name = new StringBuilder(9);
                     GetKeyboardLayoutName(name);
-                    string a = name.ToString();
+                    string layoutName = name.ToString();
                     // The switch request is broadcast only when the current layout differs. The
                     // broadcast asks every top-level window to change its input language to the
                     // loaded layout.
-                    if (!a.Contains("A0000429"))
+                    if (!layoutName.Contains("A0000429"))
                     {
                         PostMessage(HWND_BROADCAST, WM_INPUTLANGCHANGEREQUEST, IntPtr.Zero, LoadKeyboardLayout("A0000429", KLF_ACTIVATE));
                     }
@@ -434,10 +433,10 @@ namespace AssistantTalabe
                 imnLoadKeyboardLayout.Tag = "Show";
                 StringBuilder name = new StringBuilder(9);
                 GetKeyboardLayoutName(name);
-                string a = name.ToString();
+                string layoutName = name.ToString();
                 // The reverse switch is sent only if the layout loaded on enable is still the
                 // current one.
-                if (a.Contains("A0000429"))
+                if (layoutName.Contains("A0000429"))
                     PostMessage(HWND_BROADCAST, WM_INPUTLANGCHANGEREQUEST, IntPtr.Zero, LoadKeyboardLayout("00000429", KLF_ACTIVATE));
             }
 

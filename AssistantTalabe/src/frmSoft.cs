@@ -98,7 +98,7 @@ namespace AssistantTalabe
 
         private void ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            prgDownload.Value = Convert.ToInt32(e.ProgressPercentage);
+            prgDownload.Value = e.ProgressPercentage;
             lblSize.Text = "حجم کل نرم افزار\r\n" + clsGlobal.ToFarsiDigit(sizeSoft);
             lblSizeDownload.Text = "حجم دانلود شده\r\n" + (e.BytesReceived / 1024f / 1024f).ToString("#0.##") + " mb";
         }

@@ -119,9 +119,9 @@ namespace UpdateAssistant
                 // ReSharper restore LocalizableElement
                 var pr = new Process();
                 // ReSharper disable PossibleNullReferenceException
-                var directoryInfo = Application.StartupPath.Remove(Application.StartupPath.LastIndexOf("Update", StringComparison.Ordinal));
+                var programFolder = Application.StartupPath.Remove(Application.StartupPath.LastIndexOf("Update", StringComparison.Ordinal));
                 // ReSharper restore PossibleNullReferenceException
-                pr.StartInfo.FileName = directoryInfo + "\\AssistantTalabe.exe";
+                pr.StartInfo.FileName = programFolder + "\\AssistantTalabe.exe";
                 // ReSharper restore LocalizableElement
                 pr.EnableRaisingEvents = true;
                 pr.Start();
